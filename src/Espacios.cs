@@ -1,0 +1,7 @@
+namespace SAS.Idioma
+{
+}
+
+namespace SAS.Herramientas
+{
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SAS.Properties;
+using Xunit;
+
+[assembly: CollectionBehavior(CollectionBehavior.CollectionPerAssembly)]
+
+namespace SAS.Tests
+{
+    /// <summary>
+    /// Runs the real SAS window on one UI thread with its own message loop, as Program.Main does,
+    /// so that a test can click its controls, read them and answer its message boxes and dialogs.
+    /// </summary>
+    internal sealed class VentanaSAS : IDisposable
+    {
+        private static readonly Control Hilo_UI = ArrancaHiloUI();
+        public readonly SAS Form;
+
+        public VentanaSAS(string Idioma)
+        {
+            Settings.Default.Idioma_actual = Idioma;
+            Settings.Default.Duracion_Splash_Screen = 2000;
+            Form = UI(() => { SAS f = new SAS(); f.Show(); return f; });
+        }
+
+        private static Control ArrancaHiloUI()
+        {
+            Control Marshal = null;
+            ManualResetEvent Listo = new ManualResetEvent(false);
+            Thread Hilo = new Thread(() =>
+            {
+                Marshal = new Control();
+                Marshal.CreateControl();
+                Listo.Set();
+                Application.Run(new ApplicationContext());
+            });
+            Hilo.IsBackground = true;
+            Hilo.SetApartmentState(ApartmentState.STA);
+            Hilo.Start();
+            Listo.WaitOne();
+            return Marshal;
+        }
+
+        public static string Carpeta { get { return Application.StartupPath; } }
+
+        public T UI<T>(Func<T> f) { return (T)Hilo_UI.Invoke(f); }
+        public void UI(Action a) { Hilo_UI.Invoke(a); }
+
+        /// <summary>A private field of the window, read on the UI thread.</summary>
+        public T Campo<T>(string Nombre)
+        {
+            FieldInfo f = typeof(SAS).GetField(Nombre, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            return UI(() => (T)f.GetValue(Form));
+        }
+
+        /// <summary>Clicks a button or menu item of the window without waiting, since it may open a modal box.</summary>
+        public void Pulsa(string Nombre)
+        {
+            object c = Campo<object>(Nombre);
+            Hilo_UI.BeginInvoke((Action)(() =>
+            {
+                if (c is ToolStripItem) { ((ToolStripItem)c).PerformClick(); } else { ((Button)c).PerformClick(); }
+            }));
+        }
+
+        /// <summary>Waits for an open form of type T other than the main window.</summary>
+        public T Espera<T>(int Segundos = 30) where T : Form
+        {
+            DateTime Limite = DateTime.Now.AddSeconds(Segundos);
+            while (DateTime.Now < Limite)
+            {
+                T f = UI(() => Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(x => x != Form && x.Visible));
+                if (f != null) { return f; }
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("No se abrió " + typeof(T).Name);
+        }
+
+        /// <summary>Waits for a message box, answers it with the button whose text is given (its first by default) and returns its text.</summary>
+        public string EsperaMensaje(string Boton = null, int Segundos = 60)
+        {
+            DateTime Limite = DateTime.Now.AddSeconds(Segundos);
+            while (DateTime.Now < Limite)
+            {
+                string Texto = UI(() =>
+                {
+                    Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm" && x.Visible);
+                    if (m == null) { return null; }
+                    string t = (string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
+                    Button b = m.Controls.OfType<Button>().First(x => Boton == null || x.Text == Boton);
+                    Hilo_UI.BeginInvoke((Action)(() => b.PerformClick()));
+                    return t;
+                });
+                if (Texto != null) { return Texto; }
+                Thread.Sleep(100);
+            }
+            throw new TimeoutException("No apareció ningún mensaje");
+        }
+
+        public void Dispose()
+        {
+            UI(() => Form.Close());
+        }
+    }
+}
