@@ -286,9 +286,8 @@ namespace SAS
 
 		private void SAS_Load(object sender, System.EventArgs e)
 		{
-			// Worker threads call Actualiza_Etiqueta_Progreso, which writes Estado_Progreso from
-			// their own thread. With this check left on, that cross-thread access throws
-			// InvalidOperationException whenever a debugger is attached.
+			// Worker threads call Actualiza_Etiqueta_Progreso, which hands the update of
+			// Estado_Progreso to the UI thread.
 			CheckForIllegalCrossThreadCalls = false;
             Actualiza_ToolTips();
             Actualiza_Texto_Estados();
@@ -849,13 +848,19 @@ namespace SAS
 
 
         /// <summary>
-        /// Called from the UI thread and from worker threads, and each call sets the calling
-        /// thread's UI culture from Idioma_usado. Later tests override earlier ones: validation
-        /// text applies only before audio extraction starts, and after that the stage in progress
-        /// wins.
+        /// Called from the UI thread and from worker threads; a worker's call is handed to the UI
+        /// thread, which sets its UI culture from Idioma_usado. Later tests override earlier ones:
+        /// validation text applies only before audio extraction starts, and after that the stage
+        /// in progress wins.
         /// </summary>
         private void Actualiza_Etiqueta_Progreso()
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke((MethodInvoker)Actualiza_Etiqueta_Progreso);
+                return;
+            }
+
             if (Idioma_usado == "es")
             {
                 Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("es");
