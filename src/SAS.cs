@@ -1485,8 +1485,9 @@ namespace SAS
 
                 // Whichever of the four parallel workers completes last starts WK_SAS. Each one
                 // tests the other three export flags, because its own was already set in DoWork.
-                // If any export step was skipped, WK_SAS never starts.
-                if (Terminado_Eportar_pperiod && Terminado_Exporta_Noisi && Terminado_Exporta_Epoch)
+                // If any export step was skipped, WK_SAS never starts. Two workers that end
+                // together both see every flag set, so WK_SAS starts only if it has not yet.
+                if (Terminado_Eportar_pperiod && Terminado_Exporta_Noisi && Terminado_Exporta_Epoch && !WK_SAS.IsBusy && !Iniciado_SAS)
                 {
                     WK_SAS.RunWorkerAsync();
                 }
@@ -1575,7 +1576,7 @@ namespace SAS
                 Actualiza_Etiqueta_Progreso();
 
                 // Same last-one-starts rule as WK_Energy_RunWorkerCompleted.
-                if (Terminado_Exportar_Energy && Terminado_Exporta_Noisi && Terminado_Exporta_Epoch)
+                if (Terminado_Exportar_Energy && Terminado_Exporta_Noisi && Terminado_Exporta_Epoch && !WK_SAS.IsBusy && !Iniciado_SAS)
                 {
                     WK_SAS.RunWorkerAsync();
                 }
@@ -1662,7 +1663,7 @@ namespace SAS
                 Actualiza_Etiqueta_Progreso();
 
                 //Comprobar terminación de todos los procesos e iniciar SegmentoSAS
-                if (Terminado_Exportar_Energy && Terminado_Eportar_pperiod && Terminado_Exporta_Epoch)
+                if (Terminado_Exportar_Energy && Terminado_Eportar_pperiod && Terminado_Exporta_Epoch && !WK_SAS.IsBusy && !Iniciado_SAS)
                 {
                     try
                     {
@@ -1756,7 +1757,7 @@ namespace SAS
                 Actualiza_Etiqueta_Progreso();
 
                 //Comprobar terminación de todos los procesos e iniciar SegmentoSAS
-                if (Terminado_Exportar_Energy && Terminado_Eportar_pperiod && Terminado_Exporta_Noisi)
+                if (Terminado_Exportar_Energy && Terminado_Eportar_pperiod && Terminado_Exporta_Noisi && !WK_SAS.IsBusy && !Iniciado_SAS)
                 {
                     try
                     {
