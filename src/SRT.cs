@@ -45,17 +45,17 @@ namespace SAS
             {
                 string[] Subt = File.ReadAllLines(Path);
                 int Longitud = Subt.Length;//la ultima línea no se considera
-                // Allocates one slot per three file lines, so the entry number read from each
-                // block must stay below Longitud / 3 or the assignment to Sub[ind_subt] goes out
-                // of range.
-                Sub = new LinSRT[Longitud / 3];
+                // Allocates one slot per three file lines plus the unused slot 0, so the entry
+                // number read from each block must stay within Longitud / 3 or the assignment to
+                // Sub[ind_subt] goes out of range.
+                Sub = new LinSRT[Longitud / 3 + 1];
 
                 Int32 ind_subt;
                 int j;
                 string Str_tempini, Str_tempfin;
                 float Tempini, Tempfin;
 
-                for (int i = 0; i < (Longitud / 3); i++)
+                for (int i = 0; i < Sub.Length; i++)
                 {
                     Sub[i] = new LinSRT();
                 }
@@ -102,14 +102,14 @@ namespace SAS
             {
                 string[] Subt = File.ReadAllLines(Path, Codificacion);
                 int Longitud = Subt.Length;//la ultima línea no se considera
-                Sub = new LinSRT[Longitud / 3];
+                Sub = new LinSRT[Longitud / 3 + 1];
 
                 Int32 ind_subt;
                 int j;
                 string Str_tempini, Str_tempfin;
                 float Tempini, Tempfin;
 
-                for (int i = 0; i < (Longitud / 3); i++)
+                for (int i = 0; i < Sub.Length; i++)
                 {
                     Sub[i] = new LinSRT();
                 }
