@@ -94,7 +94,7 @@ namespace SAS.Tests
                 AboutBOX a = v.Espera<AboutBOX>();
                 Assert.False(v.UI(() => v.Form.Enabled));
                 v.UI(() => ((Button)a.AcceptButton).PerformClick());
-                Assert.True(v.UI(() => v.Form.Enabled));
+                v.EsperaQue(() => v.Form.Enabled && !a.Visible);
             }
         }
 
@@ -111,9 +111,23 @@ namespace SAS.Tests
             }
             Assert.Equal(0.755f, GlobalParamSAS.CargaParams(Ini).SilenLimit);
 
-            using (VentanaSAS v = new VentanaSAS("es"))
+            using (VentanaSAS v = new VentanaSAS("es", true))
             {
                 Assert.Equal(75.5m, v.UI(() => v.Form.Silen_Min_Limit.Value));
+            }
+        }
+
+        [Fact]
+        public void Opciones_basicas_la_casilla_y_el_menu_van_a_la_par()
+        {
+            using (VentanaSAS v = new VentanaSAS("es"))
+            {
+                v.Pulsa("audioEn51ToolStripMenuItem");
+                Assert.True(v.UI(() => v.Form.Audio51.Checked));
+                v.UI(() => v.Form.SegCadAudio.Checked = true);
+                Assert.True(v.Campo<ToolStripMenuItem>("usar2ªPistaDelAudioToolStripMenuItem").Checked);
+                v.Pulsa("usar2ªPistaDelAudioToolStripMenuItem");
+                Assert.False(v.UI(() => v.Form.SegCadAudio.Checked));
             }
         }
 

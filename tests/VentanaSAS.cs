@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -20,8 +21,10 @@ namespace SAS.Tests
         private static readonly Control Hilo_UI = ArrancaHiloUI();
         public readonly SAS Form;
 
-        public VentanaSAS(string Idioma)
+        /// <summary>Starts the window; SAS.ini from an earlier test is removed unless Conserva_Ini.</summary>
+        public VentanaSAS(string Idioma, bool Conserva_Ini = false)
         {
+            if (!Conserva_Ini) { File.Delete(Path.Combine(Carpeta, "SAS.ini")); }
             Settings.Default.Idioma_actual = Idioma;
             Settings.Default.Duracion_Splash_Screen = 2000;
             Form = UI(() => { SAS f = new SAS(); f.Show(); return f; });
@@ -67,17 +70,54 @@ namespace SAS.Tests
             }));
         }
 
-        /// <summary>Waits for an open form of type T other than the main window.</summary>
-        public T Espera<T>(int Segundos = 30) where T : Form
+        /// <summary>Drops one file on the input box, as RutaOrigen's DragDrop event does.</summary>
+        public void Suelta(string Archivo)
+        {
+            MethodInfo m = typeof(SAS).GetMethod("RutaOrigen_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance);
+            DataObject Datos = new DataObject(DataFormats.FileDrop, new[] { Archivo });
+            UI(() => m.Invoke(Form, new object[] { Form.RutaOrigen, new DragEventArgs(Datos, 0, 0, 0, DragDropEffects.Link, DragDropEffects.Link) }));
+        }
+
+        /// <summary>Waits until the condition, evaluated on the UI thread, holds.</summary>
+        public void EsperaQue(Func<bool> Condicion, int Segundos = 60)
+        {
+            DateTime Limite = DateTime.Now.AddSeconds(Segundos);
+            while (!UI(Condicion))
+            {
+                if (DateTime.Now > Limite) { throw new TimeoutException("La condición no se cumplió"); }
+                Thread.Sleep(100);
+            }
+        }
+
+        /// <summary>Waits until a run has ended and the window is idle again.</summary>
+        public void EsperaInactiva()
+        {
+            EsperaQue(() => Form.Procesado.Enabled && !Form.Iniciado_Procesado_Completo);
+        }
+
+        /// <summary>Waits for an open form of type T, other than the main window, that fits the condition.</summary>
+        public T Espera<T>(Func<T, bool> Condicion = null, int Segundos = 30) where T : Form
         {
             DateTime Limite = DateTime.Now.AddSeconds(Segundos);
             while (DateTime.Now < Limite)
             {
-                T f = UI(() => Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(x => x != Form && x.Visible));
+                T f = UI(() => Application.OpenForms.Cast<Form>().OfType<T>().FirstOrDefault(x => x != Form && x.Visible && (Condicion == null || Condicion(x))));
                 if (f != null) { return f; }
                 Thread.Sleep(100);
             }
             throw new TimeoutException("No se abrió " + typeof(T).Name);
+        }
+
+        /// <summary>Waits for the open or save dialog, types the names into its file name box and presses its button.</summary>
+        public void Dialogo(string Nombres, string Boton)
+        {
+            Form d = Espera<Form>(x => x.GetType().Name == "DialogForm");
+            Button b = UI(() =>
+            {
+                d.Controls.OfType<ComboBox>().First(x => x.GetType() == typeof(ComboBox) && x.DropDownStyle != ComboBoxStyle.DropDownList).Text = Nombres;
+                return d.Controls.OfType<Button>().First(x => x.Text == Boton);
+            });
+            Hilo_UI.BeginInvoke((Action)(() => b.PerformClick()));
         }
 
         /// <summary>Waits for a message box, answers it with the button whose text is given (its first by default) and returns its text.</summary>
