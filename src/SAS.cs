@@ -1126,11 +1126,11 @@ namespace SAS
                     // Every branch must leave WAV16k.wav in TempSAS, since that is the name
                     // ProcessLinkar's arguments read: 16000 Hz, one channel. The -y flag lets
                     // ffmpeg overwrite a file left over from before.
-                    ProcessFFMPEG.StartInfo.Arguments = "-i \"" + RutaArchivoEntrada + "\" -y -ar 16000 -ac 1 WAV16k.wav -map 0:1";
+                    ProcessFFMPEG.StartInfo.Arguments = "-i \"" + RutaArchivoEntrada + "\" -y -map 0:1 -ar 16000 -ac 1 WAV16k.wav";
                 }
                 else if (Parametros_Globales.SegCadAudio && !Parametros_Globales.Audio51) //Seleccionamos segundo canal de audio, el source es estéreo o mono
                 {
-                    ProcessFFMPEG.StartInfo.Arguments = "-i \"" + RutaArchivoEntrada + "\" -y -ar 16000 -ac 1 WAV16k.wav -map 0:2";
+                    ProcessFFMPEG.StartInfo.Arguments = "-i \"" + RutaArchivoEntrada + "\" -y -map 0:2 -ar 16000 -ac 1 WAV16k.wav";
                 }
                 else if (!Parametros_Globales.SegCadAudio && Parametros_Globales.Audio51) //El source es 5.1 y seleccionamos reducirlo a estéreo bajo la pista 1
                 {
