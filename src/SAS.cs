@@ -140,8 +140,8 @@ namespace SAS
         public bool Abortado_Procesado = true;
         public bool Fallo_Procesado_Epoch, Iniciado_FFmpeg, Iniciado_Inicializar, Iniciado_Linkar, Iniciado_Energy, Iniciado_pperiod, Iniciado_Noisi, Iniciado_Epoch, Iniciado_SAS;
         /// <summary>
-        /// Blocks a second launch while a run is in progress. It is cleared only between batch
-        /// entries and when the last entry completes.
+        /// Blocks a second launch while a run is in progress. It is cleared between batch
+        /// entries, when the last entry completes and when a run is aborted.
         /// </summary>
         public bool Iniciado_Procesado_Completo;
         public bool Terminado_FFmpeg, Terminado_Linkar, Terminado_Energy, Terminado_Exportar_Energy, Terminado_pperiod, Terminado_Eportar_pperiod, Terminado_Noisi, Terminado_Exporta_Noisi;
@@ -1045,6 +1045,7 @@ namespace SAS
 
                 //Inicalicamos y al estado no proceso, restauramos acabando así con proc abortado
                 Inicializa_Estados();
+                Iniciado_Procesado_Completo = false;
                 BarraProgreso.Value = 0;
                 Habilita();
                 Actualiza_Etiqueta_Progreso();
