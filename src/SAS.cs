@@ -800,6 +800,11 @@ namespace SAS
 
         private void RutaSalida_TextChanged(object sender, EventArgs e)
         {
+            // A single entry chosen with the open dialog takes the output shown in the box.
+            if (Archivos_Salida_BATCH.Count == 1)
+            {
+                Archivos_Salida_BATCH[0] = RutaSalida.Text;
+            }
             //Al producirse un cambio, actualizamos la etiqueta de estado
             Actualiza_Etiqueta_Progreso();
         }
