@@ -134,22 +134,18 @@ namespace SAS.Stubs
             int Tramas = Math.Max(0, (Muestras.Length - W - Lmax - 1) / Paso + 1);
             Aper = new double[Tramas];
             Periodo = new int[Tramas];
-            double[] Rms = new double[Tramas];
+            double[] Ea = new double[Tramas];
             for (int n = 0; n < Tramas; n++)
             {
-                double e = 0;
-                for (int i = n * Paso; i < n * Paso + W; i++) { e += Muestras[i] * Muestras[i]; }
-                Rms[n] = Math.Sqrt(e / W);
+                for (int i = n * Paso; i < n * Paso + W; i++) { Ea[n] += Muestras[i] * Muestras[i]; }
             }
-            double Umbral = Math.Max(Silencio_Absoluto, Silencio_Relativo * (Tramas > 0 ? Rms.Max() : 0));
+            double Umbral = Math.Max(Silencio_Absoluto, Silencio_Relativo * Math.Sqrt((Tramas > 0 ? Ea.Max() : 0) / W));
 
             for (int n = 0; n < Tramas; n++)
             {
                 Aper[n] = 1;
-                if (Rms[n] < Umbral) { continue; }
+                if (Math.Sqrt(Ea[n] / W) < Umbral) { continue; }
                 int s = n * Paso;
-                double Ea = 0;
-                for (int i = s; i < s + W; i++) { Ea += Muestras[i] * Muestras[i]; }
                 // Energy of the shifted window, updated as the lag grows.
                 double Eb = 0;
                 for (int i = s + Lmin; i < s + Lmin + W; i++) { Eb += Muestras[i] * Muestras[i]; }
@@ -159,7 +155,7 @@ namespace SAS.Stubs
                 {
                     double c = 0;
                     for (int i = s; i < s + W; i++) { c += Muestras[i] * Muestras[i + L]; }
-                    double r = c / Math.Sqrt(Ea * Eb + 1e-20);
+                    double r = c / Math.Sqrt(Ea[n] * Eb + 1e-20);
                     if (r > Mejor) { Mejor = r; MejorL = L; }
                     Eb += Muestras[s + L + W] * Muestras[s + L + W] - Muestras[s + L] * Muestras[s + L];
                 }
