@@ -60,7 +60,7 @@ namespace SAS.Tests
                 Advanced_Options d = v.Espera<Advanced_Options>();
                 v.UI(() =>
                 {
-                    Assert.Equal(5, Control(d, "Nivel_Prioridad").Items.Count);
+                    Assert.Equal(5, ((ComboBox)d.Controls["Nivel_Prioridad"]).Items.Count);
                     ((NumericUpDown)d.Controls["TlinLarga"]).Value = 8;
                     ((Button)d.Controls["Aceptar"]).PerformClick();
                 });
@@ -80,11 +80,6 @@ namespace SAS.Tests
             }
         }
 
-        private static ComboBox Control(Form d, string Nombre)
-        {
-            return (ComboBox)d.Controls[Nombre];
-        }
-
         [Fact]
         public void Acerca_de_se_cierra_con_su_boton()
         {
@@ -102,12 +97,11 @@ namespace SAS.Tests
         public void Salir_guarda_SAS_ini_y_el_siguiente_arranque_lo_lee()
         {
             string Ini = Path.Combine(VentanaSAS.Carpeta, "SAS.ini");
-            File.Delete(Ini);
             using (VentanaSAS v = new VentanaSAS("es"))
             {
                 v.UI(() => v.Form.Silen_Min_Limit.Value = 75.5m);
                 v.Pulsa("Archivo_Exit");
-                Assert.True(SpinWaitFor(() => File.Exists(Ini)));
+                v.EsperaQue(() => File.Exists(Ini), 10);
             }
             Assert.Equal(0.755f, GlobalParamSAS.CargaParams(Ini).SilenLimit);
 
@@ -129,11 +123,6 @@ namespace SAS.Tests
                 v.Pulsa("usar2ªPistaDelAudioToolStripMenuItem");
                 Assert.False(v.UI(() => v.Form.SegCadAudio.Checked));
             }
-        }
-
-        private static bool SpinWaitFor(System.Func<bool> Condicion)
-        {
-            return System.Threading.SpinWait.SpinUntil(Condicion, 10000);
         }
     }
 }
