@@ -489,8 +489,10 @@ namespace SAS
         private void Lanza_Procesado_INPUT()
         {
             // Launches the entry at ind_Entrada_BATCH and moves the index on. The next entry is
-            // launched from WK_SAS_RunWorkerCompleted once this one has written its .srt. The
-            // index must lie inside both lists.
+            // launched from WK_SAS_RunWorkerCompleted once this one has written its .srt. An
+            // entry that Procesa_INPUT refuses starts no worker, so the next one is launched
+            // from here, and after the last one the batch ends. The index must lie inside both
+            // lists.
             string Input_Actual = Archivos_Entada_BATCH[ind_Entrada_BATCH];
             string Output_Actual = Archivos_Salida_BATCH[ind_Entrada_BATCH];
 
@@ -498,6 +500,9 @@ namespace SAS
             {
                 Procesa_INPUT(Input_Actual, Output_Actual);
                 ind_Entrada_BATCH++; //Incrementamos el contador para onbtener la siguiente entrada
+
+                if (!WK_FFMPEG.IsBusy && ind_Entrada_BATCH < Archivos_Entada_BATCH.Count) { Lanza_Procesado_INPUT(); }
+                else if (!WK_FFMPEG.IsBusy) { Termina_Procesado_BATCH(); }
             }
         }
 
@@ -597,6 +602,14 @@ namespace SAS
                 else
                 {
                     MessageBox.Show(E[3], "SAS:", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
+
+                // A refused click leaves nothing in the lists, so the next file chosen starts
+                // them afresh.
+                if (!Iniciado_Procesado_Completo)
+                {
+                    Archivos_Entada_BATCH = new StringCollection();
+                    Archivos_Salida_BATCH = new StringCollection();
                 }
             }
 
@@ -1921,49 +1934,54 @@ namespace SAS
                 }
                 else
                 {
-                    //Finalizamos el antes cronómetro
-                    Tiempo_Final = DateTime.Now;
-                    
-                    //Miramos el cronómetro y calculamos el tiempo que ha tardado
-                    TimeSpan Duracion = new TimeSpan(Tiempo_Final.Ticks - Tiempo_Inicial.Ticks);
-
-
-
-                    //Mostramos el resultado y la duración del procesado
-                    if (Parametros_Globales.Fallo_Procesado_Epoch == false)
-                    {
-                        System.Windows.Forms.MessageBox.Show(M[11] + Duracion.ToString(), "SAS:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
-                    else
-                    {
-                        System.Windows.Forms.MessageBox.Show(M[12] + Duracion.ToString(), "SAS:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
-
-                    if (Parametros_Globales.Debug_Activado)
-                    {
-                        System.Windows.Forms.MessageBox.Show("Debug Info: " + "\n" + Parametros_Globales.DEBUG, "SAS:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    }
-
-                    // End of batch: the lists are emptied and the boxes go back to the
-                    // placeholder, so the next click starts a fresh single or batch run.
-                    ind_Entrada_BATCH = 0;
-                    Archivos_Entada_BATCH = new StringCollection();
-                    Archivos_Salida_BATCH = new StringCollection();
-
-                    System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo(Idioma_usado);
-                    ResourceManager rm = new ResourceManager("SAS.SAS", Assembly.GetExecutingAssembly());
-                    string Origen_Default = rm.GetString("RutaOrigen.Text", culture);
-
-                    RutaOrigen.Text = Origen_Default;
-                    RutaSalida.Text = string.Empty;
-
-                    Iniciado_Procesado_Completo = false;
-                    Habilita();
+                    Termina_Procesado_BATCH();
                 }
 
 
 
             }
+        }
+
+        private void Termina_Procesado_BATCH()
+        {
+            //Finalizamos el antes cronómetro
+            Tiempo_Final = DateTime.Now;
+            
+            //Miramos el cronómetro y calculamos el tiempo que ha tardado
+            TimeSpan Duracion = new TimeSpan(Tiempo_Final.Ticks - Tiempo_Inicial.Ticks);
+
+
+
+            //Mostramos el resultado y la duración del procesado
+            if (Parametros_Globales.Fallo_Procesado_Epoch == false)
+            {
+                System.Windows.Forms.MessageBox.Show(M[11] + Duracion.ToString(), "SAS:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else
+            {
+                System.Windows.Forms.MessageBox.Show(M[12] + Duracion.ToString(), "SAS:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+
+            if (Parametros_Globales.Debug_Activado)
+            {
+                System.Windows.Forms.MessageBox.Show("Debug Info: " + "\n" + Parametros_Globales.DEBUG, "SAS:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+
+            // End of batch: the lists are emptied and the boxes go back to the
+            // placeholder, so the next click starts a fresh single or batch run.
+            ind_Entrada_BATCH = 0;
+            Archivos_Entada_BATCH = new StringCollection();
+            Archivos_Salida_BATCH = new StringCollection();
+
+            System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo(Idioma_usado);
+            ResourceManager rm = new ResourceManager("SAS.SAS", Assembly.GetExecutingAssembly());
+            string Origen_Default = rm.GetString("RutaOrigen.Text", culture);
+
+            RutaOrigen.Text = Origen_Default;
+            RutaSalida.Text = string.Empty;
+
+            Iniciado_Procesado_Completo = false;
+            Habilita();
         }
 
         /// <summary>
@@ -2461,7 +2479,8 @@ namespace SAS
                     //*****************
                     Archivos_Entada_BATCH.Add(RutaEntrada);
                     // Entries are appended to whatever the lists already hold. They are emptied
-                    // only by RutaOrigen_DragDrop or at the end of WK_SAS_RunWorkerCompleted.
+                    // by RutaOrigen_DragDrop, Reciente_Menu_Click, a refused Procesado_Click and
+                    // Termina_Procesado_BATCH at the end of a batch.
                     Archivos_Salida_BATCH.Add(RutaSalidaLote);
                     //*****************
                 }
@@ -2609,6 +2628,9 @@ namespace SAS
             if (Rec_stp != null && !string.IsNullOrEmpty(Rec_stp.ToolTipText) && System.IO.File.Exists(Rec_stp.ToolTipText))
             {
                 string PathFileName = Rec_stp.ToolTipText;
+                // A recent file, like a drop, leaves batch mode.
+                Archivos_Entada_BATCH = new StringCollection();
+                Archivos_Salida_BATCH = new StringCollection();
                 RutaOrigen.Text = PathFileName;
                 Actualiza_Textbox_Destino(PathFileName);
             }
