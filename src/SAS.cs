@@ -1333,12 +1333,11 @@ namespace SAS
                 //Ahora que ya está linkado, hacemos copias para poder hacer funcionar los cálculos a la vez
                 string Original = App_Path + @"\TempSAS" + @"\Temp.sas";
                 // Each parallel tool gets its own copy: energy reads Temp.sas, pitch Temp2.sas,
-                // silence Temp3.sas and epoch Temp4.sas. File.Copy without an overwrite flag
-                // throws IOException if a copy already exists, so TempSAS must not still hold
-                // copies from an earlier run.
-                System.IO.File.Copy(Original, App_Path + @"\TempSAS" + @"\Temp2.sas");
-                System.IO.File.Copy(Original, App_Path + @"\TempSAS" + @"\Temp3.sas");
-                System.IO.File.Copy(Original, App_Path + @"\TempSAS" + @"\Temp4.sas");
+                // silence Temp3.sas and epoch Temp4.sas. The copies overwrite those that an
+                // earlier run left in TempSAS (debug mode keeps it, an abort may leave it).
+                System.IO.File.Copy(Original, App_Path + @"\TempSAS" + @"\Temp2.sas", true);
+                System.IO.File.Copy(Original, App_Path + @"\TempSAS" + @"\Temp3.sas", true);
+                System.IO.File.Copy(Original, App_Path + @"\TempSAS" + @"\Temp4.sas", true);
 
                 HayNuevoResultado = true;
 
@@ -1964,7 +1963,12 @@ namespace SAS
 
             if (Parametros_Globales.Debug_Activado)
             {
-                System.Windows.Forms.MessageBox.Show("Debug Info: " + "\n" + Parametros_Globales.DEBUG, "SAS:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                // Mono sizes a message box to its whole text. As Windows does with a box too tall
+                // for the screen, only the first lines that the screen holds are shown, with room
+                // for the title and the button; _DebugInfo.txt keeps the whole log.
+                string[] Lineas_DEBUG = Parametros_Globales.DEBUG.Split('\n');
+                int Caben = Math.Min(Lineas_DEBUG.Length, Screen.FromControl(this).WorkingArea.Height / (this.Font.Height + 2) - 8);
+                System.Windows.Forms.MessageBox.Show("Debug Info: " + "\n" + string.Join("\n", Lineas_DEBUG, 0, Caben), "SAS:", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
             // End of batch: the lists are emptied and the boxes go back to the

@@ -112,9 +112,10 @@ namespace SAS.Tests
         }
 
         [Fact]
-        public void En_modo_debug_escribe_los_extras_y_conserva_TempSAS()
+        public void En_modo_debug_dos_procesados_seguidos_escriben_los_extras_y_conservan_TempSAS()
         {
             string Wav = Audio.Wav(Path.Combine(Audio.Carpeta(), "g.wav"), 6, 1.0, 2.5);
+            string Wav2 = Audio.Wav(Path.Combine(Audio.Carpeta(), "h.wav"), 6, 3.0, 4.5);
             GlobalParamSAS gp = new GlobalParamSAS();
             gp.Defaults();
             gp.Debug_Activado = true;
@@ -123,14 +124,18 @@ namespace SAS.Tests
             {
                 using (VentanaSAS v = new VentanaSAS("es", true))
                 {
-                    v.Suelta(Wav);
-                    v.Pulsa("Procesado");
-                    Assert.StartsWith("¡Sincro generada con éxito!", v.EsperaMensaje());
-                    Assert.StartsWith("Debug Info", v.EsperaMensaje());
-                    v.EsperaInactiva();
+                    foreach (string w in new[] { Wav, Wav2 })
+                    {
+                        v.Suelta(w);
+                        v.Pulsa("Procesado");
+                        Assert.StartsWith("¡Sincro generada con éxito!", v.EsperaMensaje());
+                        Assert.StartsWith("Debug Info", v.EsperaMensaje());
+                        v.EsperaInactiva();
+                    }
                 }
                 string Srt = Path.ChangeExtension(Wav, null) + "_SAS.srt";
                 LineasEn(Srt + "_UTF8.srt", 1.0, 2.5);
+                LineasEn(Path.ChangeExtension(Wav2, null) + "_SAS.srt", 3.0, 4.5);
                 Assert.Contains("Leidos los txt's", File.ReadAllText(Srt + "_DebugInfo.txt"));
                 Assert.True(File.Exists(Path.Combine(TempSAS, "energy.txt")));
             }
