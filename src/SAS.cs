@@ -501,8 +501,11 @@ namespace SAS
                 Procesa_INPUT(Input_Actual, Output_Actual);
                 ind_Entrada_BATCH++; //Incrementamos el contador para onbtener la siguiente entrada
 
-                if (!WK_FFMPEG.IsBusy && ind_Entrada_BATCH < Archivos_Entada_BATCH.Count) { Lanza_Procesado_INPUT(); }
-                else if (!WK_FFMPEG.IsBusy) { Termina_Procesado_BATCH(); }
+                if (!WK_FFMPEG.IsBusy)
+                {
+                    if (ind_Entrada_BATCH < Archivos_Entada_BATCH.Count) { Lanza_Procesado_INPUT(); }
+                    else { Termina_Procesado_BATCH(); }
+                }
             }
         }
 
