@@ -119,22 +119,25 @@ namespace SAS.Tests
             Hilo_UI.BeginInvoke((Action)(() => b.PerformClick()));
         }
 
-        /// <summary>Waits for a message box, answers it with the button whose text is given (its first by default) and returns its text.</summary>
+        /// <summary>Waits for a message box, answers it with the button whose text is given (its first by default) and returns its text once it has closed.</summary>
         public string EsperaMensaje(string Boton = null, int Segundos = 60)
         {
             DateTime Limite = DateTime.Now.AddSeconds(Segundos);
             while (DateTime.Now < Limite)
             {
+                Form m = null;
                 string Texto = UI(() =>
                 {
-                    Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm" && x.Visible);
+                    m = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm" && x.Visible);
                     if (m == null) { return null; }
                     string t = (string)m.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(m);
                     Button b = m.Controls.OfType<Button>().First(x => Boton == null || x.Text == Boton);
                     Hilo_UI.BeginInvoke((Action)(() => b.PerformClick()));
                     return t;
                 });
-                if (Texto != null) { return Texto; }
+                // The click is handled inside the box's own message loop, so the code that showed
+                // it goes on only once the box has closed; the test waits for that too.
+                if (Texto != null) { EsperaQue(() => !m.Visible, 10); return Texto; }
                 Thread.Sleep(100);
             }
             throw new TimeoutException("No apareció ningún mensaje");
