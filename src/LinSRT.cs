@@ -84,8 +84,7 @@ namespace SAS
             String SS = Tstring.Substring(6, 2);
             String msMS = Tstring.Substring(9, 3);
 
-            // Convert.ToInt16 overflows above 32767, so an hour field of 10 or more throws here.
-            H = (Convert.ToInt16(Convert.ToSingle(HH) * 3600));
+            H = (Convert.ToInt32(Convert.ToSingle(HH) * 3600));
             M = (Convert.ToInt16(Convert.ToSingle(MM) * 60));
             S = (Convert.ToInt16(Convert.ToSingle(SS)));
             Ms = (Convert.ToSingle(msMS) * 0.001f);
@@ -97,11 +96,11 @@ namespace SAS
 
         public string Convierte_a_Tstring(Single Tiempo)
         {
+            // Rounded to whole milliseconds first, so the remainder below never rounds up to 1000.
+            Tiempo = (float)(Math.Round(Tiempo * 1000.0) / 1000.0);
             var H1 = Convert.ToInt16(Math.Floor(Tiempo / 3600)); //H
             var M1 = Convert.ToInt16(Math.Floor(Tiempo / 60)) - H1 * 60; // M
             var S1 = Convert.ToInt16(Math.Floor(Tiempo - H1 * 3600 - M1 * 60)); //S
-            // Rounding the remainder can give 1000, which the three-character cut below turns into
-            // "100".
             var Ms1 = Convert.ToInt16((Tiempo - H1 * 3600 - M1 * 60 - S1) * 1000);//Ms
 
             string Tstring;
@@ -154,9 +153,9 @@ namespace SAS
             int Int_Ini = (int)Math.Floor(System.Convert.ToDouble(ini * 100));
             int Int_fin = (int)Math.Floor(System.Convert.ToDouble(fin * 100));
 
-            // Past-the-end input is rejected only when both ends lie beyond the array; otherwise
-            // the end is clamped to the last index.
-            if (Int_fin > Tam && Int_Ini > Tam)
+            // Past-the-end input is rejected when both ends lie at or beyond the array end;
+            // otherwise the end is clamped to the last index.
+            if (Int_fin >= Tam && Int_Ini >= Tam)
             {
                 Err = true;
             }
@@ -168,9 +167,8 @@ namespace SAS
             if (Err == false)
             {
                 float Sum = 0;
-                // Sums indexes Int_Ini-1 to Int_fin-1 but divides by Int_fin-Int_Ini+1, one more
-                // than the count summed.
-                for (int i = Int_Ini - 1; i < Int_fin; i++)
+                // Sums indexes Int_Ini to Int_fin, the Int_fin-Int_Ini+1 values it divides by.
+                for (int i = Int_Ini; i <= Int_fin; i++)
                 {
                     Sum = Sum + GlobalParams.Energias[i];
                 }
@@ -197,7 +195,7 @@ namespace SAS
                 Int_Ini = (int)Math.Floor(System.Convert.ToDouble(3));
             }
 
-            if (Int_fin > Tam && Int_Ini > Tam)
+            if (Int_fin >= Tam && Int_Ini >= Tam)
             {
                 Err = true;
             }

@@ -168,14 +168,15 @@ namespace SAS
         }
 
         /// <summary>
-        /// Writes into this.Sub, which no statement in this constructor assigns; the loop uses
-        /// SubtT only for its text length.
+        /// Copies times and text of Subt's used lines and adds Linea after them, so slot 0 stays
+        /// unused; as in the copy constructor, Energy and Silence are not copied.
         /// </summary>
         public SRT(SRT Subt, LinSRT Linea)
         {
 
             int Longitud = this.LongTotalSAS(Subt);
             SRT SubtT = new SRT(Longitud + 2); // Se incluye la línea nueva (recorridos diferentes) + el "1er 0" que no se utiliza
+            this.Sub = SubtT.Sub;
 
             for (Int32 i = 1; i <= Longitud; i++)
             {
@@ -193,7 +194,7 @@ namespace SAS
             Sub[Longitud + 1].Tfin = Linea.Tfin;
 
 
-            for (int j = 0; j < LongText(SubtT.Sub[Longitud + 1]); j++)
+            for (int j = 0; j < LongText(Linea); j++)
             {
                 Sub[Longitud + 1].Texto[j] = Linea.Texto[j];
             }
@@ -525,8 +526,8 @@ namespace SAS
             if (duracion > GlobalParams.DM_Epoch)
             {
                 //calculo las medias de energía y de silencios
-                float MedEnerg = MediaEnergia(GlobalParams, ep[indvozini], ep[ep.Length - 1]);
-                float MedSil_Octavas = MediaNoisi(GlobalParams, ep[indvozini], ep[ep.Length - 1]);
+                float MedEnerg = MediaEnergia(GlobalParams, ep[indvozini], ep[i]);
+                float MedSil_Octavas = MediaNoisi(GlobalParams, ep[indvozini], ep[i]);
 
                 //umbralización
                 //si es más largo que TminGoSilen se procesa por silencios
@@ -608,18 +609,20 @@ namespace SAS
                 int varaux = 1;
                 int IndIniSREST = 0, duracion = 0, IndFinSREST = 0, auxcont = 0;
                 // Frames under SilenLimitS count as speech; once more than TMerge non-speech
-                // frames follow, the run closes.
-                for (int i = IndFrameIni; i < IndFrameFin - 1; i++)
+                // frames follow, the run closes. Frames past the interval count as non-speech,
+                // so a run still open at its end closes there as after a pause.
+                for (int i = IndFrameIni; i < IndFrameFin - 1 || varaux == 0; i++)
                 {
-                    if (GlobalParams.Silences[i] < GlobalParams.SilenLimitS)
+                    if (i < IndFrameFin - 1 && GlobalParams.Silences[i] < GlobalParams.SilenLimitS)
                     {
                         if (varaux == 1)
                         {
                             IndIniSREST = i;
                             varaux = 0;
                             duracion = 0;
-                            auxcont = 0;
                         }
+                        // A pause counts from its own first frame.
+                        auxcont = 0;
                         duracion++;
                     }
                     else
@@ -751,6 +754,7 @@ namespace SAS
                         // after the last piece; because the loop adds 1 unless the flag is set, 1
                         // is subtracted here in that case.
                         Sincro = DivideLin(Sincro, i, out VarAux, GlobalParams);//retorna el útimo índice del bloque que ha procesado esta función
+                        Longitud = LongTotalSAS(Sincro);
                         if (indicadorModInd == true)
                         {
                             i = VarAux;
@@ -761,8 +765,8 @@ namespace SAS
                         }
                     }
 
-                    // Stops once i reaches the last line; Longitud is refreshed after every merge,
-                    // so the end moves as lines are removed.
+                    // Stops once i reaches the last line; Longitud is refreshed after every merge
+                    // and split, so the end moves as lines are removed or added.
                     if (i >= Longitud)
                     {
                         S = true;
@@ -859,9 +863,9 @@ namespace SAS
                         Sincroaux.Sub[i].Silence = MediaNoisi(GlobalParams, Sincroaux.Sub[i].Tini, Sincroaux.Sub[i].Tfin); //hay que actualizar el silencio de una linea cortada!!!!!
                         if (Sincroaux.Sub[i].Silence >= GlobalParams.SilenLimit)
                         {
-                            // The list returned by this call is not assigned, so Sincroaux stays
-                            // as it was.
-                            EliminaLinSAS(Sincroaux, i);
+                            // The next piece moves down to index i and takes the next segment.
+                            Sincroaux = EliminaLinSAS(Sincroaux, i);
+                            i--;
                         }
 
 
