@@ -141,7 +141,7 @@ namespace SAS
         public bool Fallo_Procesado_Epoch, Iniciado_FFmpeg, Iniciado_Inicializar, Iniciado_Linkar, Iniciado_Energy, Iniciado_pperiod, Iniciado_Noisi, Iniciado_Epoch, Iniciado_SAS;
         /// <summary>
         /// Blocks a second launch while a run is in progress. It is cleared between batch
-        /// entries, when the last entry completes and when a run is aborted.
+        /// entries, when the last entry completes and when a run is aborted or fails.
         /// </summary>
         public bool Iniciado_Procesado_Completo;
         public bool Terminado_FFmpeg, Terminado_Linkar, Terminado_Energy, Terminado_Exportar_Energy, Terminado_pperiod, Terminado_Eportar_pperiod, Terminado_Noisi, Terminado_Exporta_Noisi;
@@ -1115,6 +1115,10 @@ namespace SAS
                     // and outputs are relative names inside it.
                     System.IO.Directory.CreateDirectory(App_Path + @"\TempSAS");
                 }
+                // A WAV left by an earlier run (debug mode keeps TempSAS) must not stand in for
+                // one that this extraction fails to write.
+                File.Delete(App_Path + @"\TempSAS\WAV16k.wav");
+                File.Delete(App_Path + @"\TempSAS\WAV16kStereo.wav");
 
                 //Extrae el ffmpeg embebido.
 
@@ -1219,12 +1223,12 @@ namespace SAS
                 
 
                 string App_Path = Application.StartupPath;
-                if (Directory.Exists(App_Path + @"\TempSAS") && File.Exists(App_Path + @"\TempSAS" + @"\WAV16k.wav"))
+                if (Directory.Exists(App_Path + @"\TempSAS"))
                 {
                     System.IO.FileInfo FichFinal = new System.IO.FileInfo(App_Path + @"\TempSAS" + @"\WAV16k.wav");
-                    // A WAV under 1024 bytes is taken as a failed extraction: the run stops and
-                    // the form returns to idle.
-                    if (FichFinal.Length >= 1024)
+                    // A missing WAV, or one under 1024 bytes, is taken as a failed extraction: the
+                    // run stops and the form returns to idle.
+                    if (FichFinal.Exists && FichFinal.Length >= 1024)
                     {
                         BarraProgreso.Value = Progreso;
                         
@@ -1269,6 +1273,7 @@ namespace SAS
                         MessageBox.Show(M[10], M[6], MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         Borra_Carpeta_Temp();
                         Inicializa_Estados();
+                        Iniciado_Procesado_Completo = false;
                         Progreso = 0;
                         Habilita();
                         Actualiza_Etiqueta_Progreso();
@@ -1906,6 +1911,13 @@ namespace SAS
             {
                 var errorMsg = String.Format(M[5], e.Error.Message, M[6], MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 MessageBox.Show(errorMsg);
+                // The run ends here, as a failed extraction does: the form returns to idle.
+                Borra_Carpeta_Temp();
+                Inicializa_Estados();
+                Iniciado_Procesado_Completo = false;
+                Progreso = 0;
+                Habilita();
+                Actualiza_Etiqueta_Progreso();
             }
             else
             {

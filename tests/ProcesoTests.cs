@@ -92,6 +92,36 @@ namespace SAS.Tests
             }
         }
 
+        /// <summary>A video with no audio track, which ffmpeg cannot turn into a WAV.</summary>
+        internal static string Video_sin_audio(string Ruta)
+        {
+            Audio.FFmpeg("-f lavfi -i color=c=blue:s=160x120:r=10 -t 3 -c:v mpeg4 \"" + Ruta + "\"");
+            return Ruta;
+        }
+
+        [Fact]
+        public void Un_fallo_al_extraer_el_audio_o_al_escribir_el_srt_avisa_y_deja_la_ventana_libre()
+        {
+            string d = Audio.Carpeta();
+            string Mudo = Video_sin_audio(Path.Combine(d, "mudo.mkv"));
+            string Wav = Audio.Wav(Path.Combine(d, "f.wav"), 6, 1.0, 2.5);
+            string Carpeta_srt = Directory.CreateDirectory(Path.Combine(d, "carpeta.srt")).FullName;
+            using (VentanaSAS v = new VentanaSAS("es"))
+            {
+                v.Suelta(Mudo);
+                v.Pulsa("Procesado");
+                Assert.StartsWith("El proceso de Extracción / Conversión a Wav ha fallado.", v.EsperaMensaje(null, 30));
+                v.EsperaInactiva();
+
+                v.Suelta(Wav);
+                v.UI(() => v.Campo<TextBox>("RutaSalida").Text = Carpeta_srt);
+                v.Pulsa("Procesado");
+                Assert.StartsWith("Se produjo el siguiente error:", v.EsperaMensaje());
+                v.EsperaInactiva();
+                Assert.False(Directory.Exists(TempSAS));
+            }
+        }
+
         [Fact]
         public void La_salida_elegida_con_el_dialogo_de_guardar_va_a_otra_carpeta()
         {
@@ -112,7 +142,7 @@ namespace SAS.Tests
         }
 
         [Fact]
-        public void En_modo_debug_dos_procesados_seguidos_escriben_los_extras_y_conservan_TempSAS()
+        public void En_modo_debug_dos_procesados_seguidos_escriben_los_extras_y_conservan_TempSAS_y_un_video_sin_audio_no_usa_su_WAV()
         {
             string Wav = Audio.Wav(Path.Combine(Audio.Carpeta(), "g.wav"), 6, 1.0, 2.5);
             string Wav2 = Audio.Wav(Path.Combine(Audio.Carpeta(), "h.wav"), 6, 3.0, 4.5);
@@ -132,6 +162,11 @@ namespace SAS.Tests
                         Assert.StartsWith("Debug Info", v.EsperaMensaje());
                         v.EsperaInactiva();
                     }
+
+                    v.Suelta(Video_sin_audio(Path.Combine(Audio.Carpeta(), "mudo.mkv")));
+                    v.Pulsa("Procesado");
+                    Assert.StartsWith("El proceso de Extracción / Conversión a Wav ha fallado.", v.EsperaMensaje(null, 30));
+                    v.EsperaInactiva();
                 }
                 string Srt = Path.ChangeExtension(Wav, null) + "_SAS.srt";
                 LineasEn(Srt + "_UTF8.srt", 1.0, 2.5);
