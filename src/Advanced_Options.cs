@@ -6,6 +6,7 @@ namespace SAS
 	public partial class Advanced_Options : Form
 	{
 		private GlobalParamSAS GP; //Global Params operations object
+		private bool Pulsado_Defaults; // Default_Settings was pressed; Aceptar then applies Defaults
 
 		public Advanced_Options(GlobalParamSAS Parametros_Globales)
 		{
@@ -24,16 +25,20 @@ namespace SAS
 		{
 			// GP is written only here, so closing the window any other way keeps the earlier
 			// values.
+			if (Pulsado_Defaults) { GP.Defaults(); }
 			Actualizar_Valores_AdT();
 			this.Close();
 		}
 
 		private void Default_Settings_Click(object sender, EventArgs e)
 		{
-			// Whatever Defaults changes in GP is not undone if the window is then closed without
-			// Aceptar.
+			// The controls show the defaults of a fresh object; GP takes them only with Aceptar.
+			GlobalParamSAS Actual = GP;
+			GP = new GlobalParamSAS();
 			GP.Defaults();
 			Actualizar_Controles_AdT();
+			GP = Actual;
+			Pulsado_Defaults = true;
 		}
 
 		#region Functions
