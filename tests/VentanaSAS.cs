@@ -135,9 +135,10 @@ namespace SAS.Tests
                     Hilo_UI.BeginInvoke((Action)(() => b.PerformClick()));
                     return t;
                 });
-                // The click is handled inside the box's own message loop, so the code that showed
-                // it goes on only once the box has closed; the test waits for that too.
-                if (Texto != null) { EsperaQue(() => !m.Visible, 10); return Texto; }
+                // The click is handled inside the box's own message loop, and callbacks that the test
+                // queues meanwhile may still run in that loop. Mono destroys the box's handle only
+                // once the loop has ended, so the test waits for that before it goes on.
+                if (Texto != null) { EsperaQue(() => !m.IsHandleCreated, 10); return Texto; }
                 Thread.Sleep(100);
             }
             throw new TimeoutException("No apareció ningún mensaje");
