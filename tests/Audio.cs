@@ -59,6 +59,13 @@ namespace SAS.Tests
             return Ruta;
         }
 
+        /// <summary>A video (.mkv) with a blue picture and no audio track, which ffmpeg cannot turn into a WAV.</summary>
+        public static string Video_sin_audio(string Ruta)
+        {
+            FFmpeg("-f lavfi -i color=c=blue:s=160x120:r=10 -t 3 -c:v mpeg4 \"" + Ruta + "\"");
+            return Ruta;
+        }
+
         /// <summary>A fresh empty folder under the system's temporary folder.</summary>
         public static string Carpeta()
         {

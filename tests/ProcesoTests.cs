@@ -92,18 +92,11 @@ namespace SAS.Tests
             }
         }
 
-        /// <summary>A video with no audio track, which ffmpeg cannot turn into a WAV.</summary>
-        internal static string Video_sin_audio(string Ruta)
-        {
-            Audio.FFmpeg("-f lavfi -i color=c=blue:s=160x120:r=10 -t 3 -c:v mpeg4 \"" + Ruta + "\"");
-            return Ruta;
-        }
-
         [Fact]
         public void Un_fallo_al_extraer_el_audio_o_al_escribir_el_srt_avisa_y_deja_la_ventana_libre()
         {
             string d = Audio.Carpeta();
-            string Mudo = Video_sin_audio(Path.Combine(d, "mudo.mkv"));
+            string Mudo = Audio.Video_sin_audio(Path.Combine(d, "mudo.mkv"));
             string Wav = Audio.Wav(Path.Combine(d, "f.wav"), 6, 1.0, 2.5);
             string Carpeta_srt = Directory.CreateDirectory(Path.Combine(d, "carpeta.srt")).FullName;
             using (VentanaSAS v = new VentanaSAS("es"))
@@ -163,7 +156,7 @@ namespace SAS.Tests
                         v.EsperaInactiva();
                     }
 
-                    v.Suelta(Video_sin_audio(Path.Combine(Audio.Carpeta(), "mudo.mkv")));
+                    v.Suelta(Audio.Video_sin_audio(Path.Combine(Audio.Carpeta(), "mudo.mkv")));
                     v.Pulsa("Procesado");
                     Assert.StartsWith("El proceso de Extracción / Conversión a Wav ha fallado.", v.EsperaMensaje(null, 30));
                     v.EsperaInactiva();
